@@ -7,9 +7,9 @@ public class StoredProcedures {
             using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select id, bigval from testbig", cn)) {
                 cn.Open();
                 System.Data.SqlClient.SqlDataReader rdr = cmd.ExecuteReader();
-                // The returned bool is ignored, so if testbig is empty, the GetValue and GetString
+                // If testbig is empty, return here: the GetValue and GetString
                 // calls below throw instead of reading a row.
-                rdr.Read();
+                if (!rdr.Read()) return;
                 string fieldTypeName = rdr.GetFieldType(1).ToString();
                 object oval = rdr.GetValue(1);
                 // GetString throws on a NULL bigval.
